@@ -33,6 +33,7 @@ class Example {
 		heli.helicopter_body = new GameObject();
 		heli.Rotorblade = new GameObject[] { new GameObject() };
 		heli.movementspeed = 5;
+		heli.upanddown_speed = 1;
 		heli.IsGrounded = true;
 		Time.deltaTime = 0.02f;
 		Send("Start");

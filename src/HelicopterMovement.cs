@@ -26,8 +26,8 @@ public class HelicopterMovement : MonoBehaviour {
 			float getRotationTarget = joystick.GetComponent<EasyJoystick>().JoystickValue.x;
 			float getMovementTarget = joystick.GetComponent<EasyJoystick>().JoystickValue.y;
 			
-			// Vertical speed is upanddown_value units per second, so 1, 0 or -1.
-			transform.Translate(0, upanddown_value * Time.deltaTime, Time.deltaTime * getMovementTarget * movementspeed);
+			// Climbs or descends at upanddown_speed units per second.
+			transform.Translate(0, upanddown_value * upanddown_speed * Time.deltaTime, Time.deltaTime * getMovementTarget * movementspeed);
 			// Tilt follows forward input: full stick (y = 1) gives 10 degrees of pitch.
 			helicopter_body.transform.localRotation = Quaternion.Euler(10 * getMovementTarget, 0, 0);
 			// Turning is per frame and not scaled by Time.deltaTime.
